@@ -6,8 +6,7 @@ namespace ZalleDor
 {
     public static class LoTWUsers
     { public static bool CheckIfInList(string call)
-        { bool inList=false;
-            return inList;
+        { return false;
         }
     }
 
